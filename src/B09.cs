@@ -1,0 +1,37 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Dead-end view that can only go back.
+/// </summary>
+public class B09 : MonoBehaviour 
+{
+    //=========通過用=========.
+
+    public GameObject Down;
+
+    //=========通過用=========.
+
+
+    public void Down_Button() 
+    {
+        PosChange(Down);
+    }
+
+    /// <summary>
+    /// Swaps positions with the target view.
+    /// </summary>
+    void PosChange(GameObject _pos)
+    {
+        HintModeSystem.HintObjectActive(_pos.name);
+
+        //-----ポジションチェンジ-----.
+        Vector3 _Vector3 = transform.position;
+
+        transform.position = _pos.transform.position;
+
+        _pos.transform.position = _Vector3;
+    }
+
+
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Navigation-only view with one forward target.
+/// </summary>
+public class B21 : MonoBehaviour {
+	public GameObject pos0;
+
+	public GameObject Down;
+	
+	public void Move0_Button(){
+		PosChange(pos0);
+	}
+
+		
+	
+	public void Down_Button(){
+		PosChange(Down);
+	}
+	
+	//オブジェクトポジション入れ替え
+	private void PosChange(GameObject _pos){
+		HintModeSystem.HintObjectActive(_pos.name);
+
+		Vector3 m = this.transform.position;
+		this.transform.position = _pos.transform.position;
+		_pos.transform.position = m;
+	}
+}
