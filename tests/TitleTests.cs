@@ -66,6 +66,13 @@ public class TitleTests : Play {
 		Assert.Equal ("Another app by developer", icons.DeveloperApp_Text.text);
 		Assert.Contains ("open URL https://play.google.com/store/apps/details?id=com.example.app2", Run ("ServerIconGet ServerIcon_Button 2"));
 
+		string proxy = System.Environment.GetEnvironmentVariable ("http_proxy");
+		System.Environment.SetEnvironmentVariable ("http_proxy", "http://127.0.0.1:9");
+		Program.Start ();
+		Assert.Contains (Run ("wait 0.1"), l => l.StartsWith ("! FormatException"));
+		Assert.Equal ("-Loading-", Get<ServerIconGet> ().Loading_Text.text);
+		System.Environment.SetEnvironmentVariable ("http_proxy", proxy);
+
 		Application.internetReachability = NetworkReachability.NotReachable;
 		Program.Start ();
 		Assert.Equal ("-Failure-", Get<ServerIconGet> ().Loading_Text.text);
