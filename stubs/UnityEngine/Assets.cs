@@ -57,7 +57,6 @@ namespace UnityEngine {
 	}
 
 	public class Texture2D : Object {
-		public byte[] bytes;
 	}
 
 	public class Sprite : Object {
@@ -120,7 +119,7 @@ namespace UnityEngine {
 		}
 
 		public Texture2D texture {
-			get { return new Texture2D { name = Path.GetFileNameWithoutExtension (url), bytes = bytes }; }
+			get { return new Texture2D { name = Path.GetFileNameWithoutExtension (url) }; }
 		}
 	}
 }
