@@ -54,13 +54,11 @@ public static class Scenes {
 
 	//A00 から C16 までの視点.
 	public static IEnumerable<Type> ViewTypes () {
-		return typeof (MainSystem).Assembly.GetTypes ()
-			.Where (t => System.Text.RegularExpressions.Regex.IsMatch (t.Name, "^[ABC][0-9][0-9](_[0-9])?$"))
-			.OrderBy (t => t.Name, StringComparer.Ordinal);
+		return typeof (MainSystem).Assembly.GetTypes ().Where (IsView).OrderBy (t => t.Name, StringComparer.Ordinal);
 	}
 
 	static bool IsView (Type type) {
-		return type.Name.Length >= 3 && char.IsDigit (type.Name[1]);
+		return System.Text.RegularExpressions.Regex.IsMatch (type.Name, "^[ABC][0-9][0-9](_[0-9])?$");
 	}
 
 	//視点A_00 のように HintModeSystem の名前で置く.

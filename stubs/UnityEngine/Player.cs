@@ -44,8 +44,8 @@ namespace UnityEngine {
 		}
 
 		// Live components of the loaded scenes, in the order they were added.
-		public static IEnumerable<T> Find<T> () {
-			return objects.ToArray ().SelectMany (obj => obj.components.OfType<T> ()).ToArray ();
+		public static T[] Find<T> () {
+			return objects.SelectMany (obj => obj.components.OfType<T> ()).ToArray ();
 		}
 
 		public static Component Find (Type type) {
@@ -87,7 +87,7 @@ namespace UnityEngine {
 		// Runs one frame of deltaTime seconds, then loads the scene asked for during it.
 		public static void Frame (float deltaTime) {
 			Time.deltaTime = deltaTime;
-			MonoBehaviour[] behaviours = Find<MonoBehaviour> ().ToArray ();
+			MonoBehaviour[] behaviours = Find<MonoBehaviour> ();
 			AwakeAndStart (behaviours);
 			foreach (MonoBehaviour b in behaviours) {
 				if (b.started && Running (b)) {
@@ -166,7 +166,7 @@ namespace UnityEngine {
 			}
 			Report ("scene " + scene + " loaded");
 			// The new scene starts before the next input is handled, as in Unity.
-			AwakeAndStart (Find<MonoBehaviour> ().ToArray ());
+			AwakeAndStart (Find<MonoBehaviour> ());
 		}
 
 		static void AwakeAndStart (MonoBehaviour[] behaviours) {
