@@ -16,8 +16,10 @@ public class B18 : MonoBehaviour {
 	public GameObject Down;
 
 	void Start(){
-		// Only stage 2 shows sub_obj0; stage 1 set by B19 leaves it hidden.
+		// Only stage 2 (the item taken) hides the item and shows sub_obj0; stage 1 set by B19 leaves
+		// them as they are.
 		if(MainSystem.clearFlag_24 == 2){
+			item.SetActive(false);
 			sub_obj0.SetActive(true);
 		}
 	}

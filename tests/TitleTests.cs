@@ -26,7 +26,7 @@ public class TitleTests : Play {
 
 	[Fact]
 	public void T2_Continue_RestoresFlagsSlotsSettingsMemoAndViews () {
-		Run ("StartEscape NewGame_Button", "wait 1.1", "EventSetMaster SkipEvent_Button", "A01 ItemGet_Button",
+		Run ("StartEscape NewGame_Button", "wait 1.1", "EventSetMaster SkipEvent_Button", "A01 ItemGet_Button", "B18 ItemGet_Button",
 			"MenuSetting TapSoundSet_Button", "type 鍵は上", "InputMemoMaster MemoClose_Button", "MenuSetting ToTitle_Button");
 		var report = Run ("StartEscape LoadGame_Button", "wait 1.1");
 		Assert.DoesNotContain ("save deleted", report);
@@ -35,6 +35,7 @@ public class TitleTests : Play {
 		Assert.Equal ("ON", Get<MenuSetting> ().TapSound_ON_OFF.text);
 		Assert.Equal ("鍵は上", Get<InputMemoMaster> ().InputMemo.text);
 		Assert.False (Get<A01> ().item.activeSelf);
+		Assert.False (Get<B18> ().item.activeSelf);
 		Assert.False (Get<EventSetMaster> ().EventObj.activeSelf);
 	}
 
