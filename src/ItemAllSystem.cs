@@ -438,13 +438,18 @@ public class ItemAllSystem : MonoBehaviour {
     //アイテムの削除
     public void ItemIconDelete(int deleteNumber){
         // Converts the item number into the index of the first slot holding that item. If no slot
-        // holds it, the original item number is used as the slot index.
+        // holds it, nothing is deleted.
+        bool found = false;
         for (int i = 0; i < ItemIconAll.Length;i++){
             
             if(ItemIconAll[i].GetComponent<Image>().sprite.name == ItemIconImage[deleteNumber].name){
                 deleteNumber = i;
+                found = true;
                 break;
             }
+        }
+        if(!found){
+            return;
         }
         
         // Looks up the key by comparing saved names. The loop bound is ItemIconImage.Length, not

@@ -27,6 +27,9 @@ public class RuleTests : Play {
 		Items.ItemIconGet (7);
 		Assert.Equal ("Item_07", Slot (1));
 		Items.ItemIconDelete (0);
+		// Items that no slot holds delete nothing.
+		Items.ItemIconDelete (2);
+		Items.ItemIconDelete (24);
 		Load ("Main");
 		Assert.Equal (new[] { "ItemMask", "Item_07", "Item_09", "ItemMask" }, Enumerable.Range (0, 4).Select (Slot));
 	}
