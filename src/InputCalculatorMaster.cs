@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// One pending operator with two int operands. input_number holds the digits being typed. ÷
-/// truncates: 7 ÷ 2 = 3.
+/// One pending operator with two long operands, so a product of two 9-digit numbers fits.
+/// input_number holds the digits being typed. ÷ truncates: 7 ÷ 2 = 3.
 /// </summary>
 public class InputCalculatorMaster : MonoBehaviour {
 	public AudioMasterSystem _AudioMasterSystem;
@@ -11,8 +11,8 @@ public class InputCalculatorMaster : MonoBehaviour {
 	public Text Result_Text;
 
 	private string input_number = string.Empty;
-	private int num0;
-	private int num1;
+	private long num0;
+	private long num1;
 	private bool num1_flag;
 	private string set_symbol = string.Empty;
 
@@ -42,7 +42,7 @@ public class InputCalculatorMaster : MonoBehaviour {
 			}
 			input_number = input_number + number_str;
 			Result_Text.text = input_number;
-			num0 = int.Parse(input_number);
+			num0 = long.Parse(input_number);
 		} else if (set_symbol != string.Empty){
 			// While num1 is 0, the first digit after an operator starts a new operand instead of
 			// extending the first one.
@@ -60,7 +60,7 @@ public class InputCalculatorMaster : MonoBehaviour {
 
 				input_number = input_number + number_str;
 				Result_Text.text = input_number;
-				num1 = int.Parse(input_number);
+				num1 = long.Parse(input_number);
 			}
 		}
 	}
@@ -68,6 +68,10 @@ public class InputCalculatorMaster : MonoBehaviour {
 	public void NumberSet_Button (string select){
 		if (select == "="){
 			if(set_symbol == string.Empty){
+				return;
+			}
+			// A zero divisor gives no result: = waits until a divisor is typed.
+			if(set_symbol == "÷" && num1 == 0){
 				return;
 			}
 			switch (set_symbol){
@@ -80,7 +84,7 @@ public class InputCalculatorMaster : MonoBehaviour {
 			Result_Text.text = input_number;
 			set_symbol = string.Empty;
 			// The result becomes num0 for chaining: 2 + 3 = gives 5, then × 4 = gives 20.
-			num0 = int.Parse(input_number);
+			num0 = long.Parse(input_number);
 			num1 = 0;
 
 			// Clearing "0" stops the next digit from showing as "05".
@@ -99,7 +103,7 @@ public class InputCalculatorMaster : MonoBehaviour {
 				}
 				Result_Text.text = input_number;
 				set_symbol = string.Empty;
-				num0 = int.Parse(input_number);
+				num0 = long.Parse(input_number);
 				num1 = 0;
 			}
 

@@ -300,6 +300,10 @@ public class MainTests : Play {
 		Run ("InputCalculatorMaster AllClear_Button");
 		Assert.Equal ("3", Calculate ("7÷2="));
 		Assert.Equal ("-3", Calculate ("-6="));
+		Run ("InputCalculatorMaster AllClear_Button");
+		Assert.Equal ("÷ 0", Calculate ("8÷0"));
+		Assert.DoesNotContain (Run ("InputCalculatorMaster NumberSet_Button ="), l => l.StartsWith ("!"));
+		Assert.Equal ("2", Calculate ("4="));
 	}
 
 	[Fact]
