@@ -15,12 +15,12 @@ public class B19 : MonoBehaviour {
 	public GameObject Down;
 
 	void Start(){
-		// At stage 2 obj0 stays hidden but the sub objects are left as in the scene.
+		// Stage 2 (B18's item taken) keeps the stage 1 state.
 		if(MainSystem.clearFlag_24 >= 1){
 			obj0.SetActive(false);
 		}
 
-		if(MainSystem.clearFlag_24 == 1){
+		if(MainSystem.clearFlag_24 >= 1){
 			sub_obj0.SetActive(true);
 			sub_obj1.SetActive(true);
 		}
