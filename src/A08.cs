@@ -40,8 +40,8 @@ public class A08 : MonoBehaviour{
         
         HintModeSystem.HintObjectActive(_pos.name);
 
-        var _hoge = transform.position;
+        var temp = transform.position;
         transform.position = _pos.transform.position;
-        _pos.transform.position = _hoge;
+        _pos.transform.position = temp;
     }
 }

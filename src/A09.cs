@@ -93,8 +93,8 @@ public class A09 : MonoBehaviour {
     private void PosChange(GameObject _pos){
         HintModeSystem.HintObjectActive(_pos.name);
 
-        var _hoge = transform.position;
+        var temp = transform.position;
         transform.position = _pos.transform.position;
-        _pos.transform.position = _hoge;
+        _pos.transform.position = temp;
     }
 }

@@ -70,8 +70,8 @@ public class A10 : MonoBehaviour {
         
         HintModeSystem.HintObjectActive(_pos.name);
 
-        var _hoge = transform.position;
+        var temp = transform.position;
         transform.position = _pos.transform.position;
-        _pos.transform.position = _hoge;
+        _pos.transform.position = temp;
     }
 }

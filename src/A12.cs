@@ -58,11 +58,11 @@ public class A12 : MonoBehaviour
         HintModeSystem.HintObjectActive(_pos.name);
 
         //-----ポジションチェンジ-----.
-        Vector3 _Vector3 = transform.position;
+        Vector3 temp = transform.position;
 
         transform.position = _pos.transform.position;
 
-        _pos.transform.position = _Vector3;
+        _pos.transform.position = temp;
     }
 
 

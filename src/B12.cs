@@ -94,8 +94,8 @@ public class B12 : MonoBehaviour {
 		// this view's old spot.
 		HintModeSystem.HintObjectActive(_pos.name);
 
-		Vector3 m = this.transform.position;
+		Vector3 temp = this.transform.position;
 		this.transform.position = _pos.transform.position;
-		_pos.transform.position = m;
+		_pos.transform.position = temp;
 	}
 }

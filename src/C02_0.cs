@@ -49,8 +49,8 @@ public class C02_0 : MonoBehaviour {
 	private void PosChange(GameObject _pos){
 		HintModeSystem.HintObjectActive(_pos.name);
 		
-		Vector3 m = this.transform.position;
+		Vector3 temp = this.transform.position;
 		this.transform.position = _pos.transform.position;
-		_pos.transform.position = m;
+		_pos.transform.position = temp;
 	}
 }
