@@ -38,8 +38,7 @@ public class C04 : MonoBehaviour {
 		// Blocks input for the whole fade so no other view can be opened.
 		NoTap.SetActive(true);
 		yield return new WaitForSeconds(1f);
-		ScreenFadeManager fadeManager = ScreenFadeManager.Instance;
-		fadeManager.FadeOut(3f, Color.white, () => {
+		ScreenFadeManager.Instance.FadeOut(3f, Color.white, () => {
 			// Play time is saved just before loading End so the ending scene can read it.
 			PlayerPrefs.SetFloat("play_time",MainSystem.play_time);
 			SceneManager.LoadScene("End");

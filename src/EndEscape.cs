@@ -32,13 +32,12 @@ public class EndEscape : MonoBehaviour
         {
             ReviewWindow.SetActive(false);
         }
-        ScreenFadeManager ea = ScreenFadeManager.Instance;
         //フェイドイン開始
-        ea.FadeIn(2f, Color.white, new ScreenFadeManager.OnComplete(() =>
+        ScreenFadeManager.Instance.FadeIn(2f, Color.white, () =>
         {  //即時開始で白い画面から通常画面へ徐々に移行　２秒かける
             // NoTap blocks input until the white fade finishes.
             NoTap.SetActive(false);  //フェードが終わった後で呼ばれる関数　ここではタップ操作を解禁している
-        }));
+        });
     }
 
     public void ToTitle_Button()
@@ -46,12 +45,11 @@ public class EndEscape : MonoBehaviour
         _AudioMasterSystem.SystemSE();
         // Blocks further taps while fading out, so the title scene can't be requested twice.
         NoTap.SetActive(true);
-        ScreenFadeManager ea = ScreenFadeManager.Instance;
         //フェイドアウト開始
-        ea.FadeOut(1f, Color.black, new ScreenFadeManager.OnComplete(() =>
+        ScreenFadeManager.Instance.FadeOut(1f, Color.black, () =>
         {  //即時開始で通常画面から黒い画面へ徐々に移行　１秒かける
             SceneManager.LoadScene("Title");  //フェードが終わった後で呼ばれる関数　ここではタイトルシーンを呼び出している
-        }));
+        });
     }
 
 

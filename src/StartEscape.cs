@@ -61,9 +61,8 @@ public class StartEscape : MonoBehaviour {
 		_AudioMasterSystem.SystemSE ();
 		NoTap.SetActive (true);
 
-		ScreenFadeManager fm = ScreenFadeManager.Instance;
 		//フェードアウト処理終了後、メソッドを実行する.
-		fm.FadeOut (1.0f, Color.black , () => {
+		ScreenFadeManager.Instance.FadeOut (1.0f, Color.black , () => {
 			SceneManager.LoadScene ("Main");
 		});
 	}
@@ -86,9 +85,8 @@ public class StartEscape : MonoBehaviour {
 		_AudioMasterSystem.SystemSE ();
 		NoTap.SetActive (true);
 
-		ScreenFadeManager fm = ScreenFadeManager.Instance;
 		//フェードアウト処理終了後、メソッドを実行する.
-		fm.FadeOut (1.0f, Color.black , () => {
+		ScreenFadeManager.Instance.FadeOut (1.0f, Color.black , () => {
 			SceneManager.LoadScene ("Main");
 		});
 	}
