@@ -29,11 +29,11 @@ public class B08 : MonoBehaviour
     /// <summary>
     /// The expected sequence; the length sets the number of entries.
     /// </summary>
-    int[] answer_count = { 2, 4, 8, 0, 6, 3 };
+    int[] answer_number = { 2, 4, 8, 0, 6, 3 };
 
     int number_count;
 
-    int answer_all;
+    int ok_count;
 
     //=========答え用=========.
 
@@ -49,7 +49,7 @@ public class B08 : MonoBehaviour
     void Start () 
     {
         // Shows 6 at the start because number_count is 0.
-        text0.text = (answer_count.Length - number_count).ToString();
+        text0.text = (answer_number.Length - number_count).ToString();
     }
 
 
@@ -57,23 +57,23 @@ public class B08 : MonoBehaviour
     public void InputNumber(int number) 
     {
         // Further input is ignored while the result coroutine is waiting.
-        if(number_count == answer_count.Length) return;
+        if(number_count == answer_number.Length) return;
 
-        // Each entry is compared by position, so one wrong digit means answer_all stays below 6.
-        if(number == answer_count[number_count])
+        // Each entry is compared by position, so one wrong digit means ok_count stays below 6.
+        if(number == answer_number[number_count])
         {
-            answer_all++;
+            ok_count++;
         }
 
         number_count++;
 
-        text0.text = (answer_count.Length - number_count).ToString();
+        text0.text = (answer_number.Length - number_count).ToString();
 
         _AudioMasterSystem.InputClickSE();
         
-        if(number_count == answer_count.Length)
+        if(number_count == answer_number.Length)
         {
-            if(answer_all == answer_count.Length)
+            if(ok_count == answer_number.Length)
             {
                 StartCoroutine(BackScene());
             }
@@ -92,11 +92,11 @@ public class B08 : MonoBehaviour
     {
         yield return new WaitForSeconds(0.5f);
 
-        answer_all = 0;
+        ok_count = 0;
 
         number_count = 0;
 
-        text0.text = (answer_count.Length - number_count).ToString();
+        text0.text = (answer_number.Length - number_count).ToString();
 
         _AudioMasterSystem.PushErrorSE();
     }

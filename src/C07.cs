@@ -45,17 +45,17 @@ public class C07 : MonoBehaviour {
 	}
 	
 	void Seikai(){
-		int seikai = 0;
-		// Stops at the first mismatch, so seikai equals 16 only when every tile matches.
+		int ok_count = 0;
+		// Stops at the first mismatch, so ok_count equals 16 only when every tile matches.
 		for(int i = 0; i < answer_number.Length; i ++){
 			if(color_number[i] == answer_number[i]){
-				seikai++;
+				ok_count++;
 			} else {
 				break;
 			}
 		}
 		
-		if(seikai == answer_number.Length) {
+		if(ok_count == answer_number.Length) {
 			// Can start again on taps that keep the pattern solved, so NoTap is expected to block
 			// input meanwhile.
 			StartCoroutine(BackScene());

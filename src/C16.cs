@@ -42,15 +42,15 @@ public class C16 : MonoBehaviour {
 	/// BackScene.
 	/// </summary>
 	public void Seikai () {
-		int kaisu = 0;
+		int ok_count = 0;
 		for (int i = 0; i < answer_number.Length; i++) {
 			if (count_int [i] == answer_number [i]) {
-				kaisu++;
+				ok_count++;
 			} else {
 				break;
 			}
 		}
-		if (kaisu == answer_number.Length) {
+		if (ok_count == answer_number.Length) {
 			StartCoroutine (BackScene());
 		}
 	}

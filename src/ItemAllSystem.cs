@@ -37,7 +37,7 @@ public class ItemAllSystem : MonoBehaviour {
     /// <summary>
     /// Key prefix for the saved slots. Slot i is stored under this prefix followed by i.
     /// </summary>
-    private string ItenSaveLoadName = "ItemIconSetSaveLoadName";
+    private string ItemSaveLoadName = "ItemIconSetSaveLoadName";
     /// <summary>
     /// Parallel to ItemIconAll. Holds the saved sprite name of each slot.
     /// </summary>
@@ -413,7 +413,7 @@ public class ItemAllSystem : MonoBehaviour {
                       }
                   }
                   // Saved under the slot index, so a reload puts the item back in the same slot.
-                  PlayerPrefs.SetString(ItenSaveLoadName + i,ItemIconImage[spriteNumber].name);
+                  PlayerPrefs.SetString(ItemSaveLoadName + i,ItemIconImage[spriteNumber].name);
                   break;
             }
         }
@@ -423,7 +423,7 @@ public class ItemAllSystem : MonoBehaviour {
     //アイテムのロード（アルゴリズムは消さない）
     public void ItemLoadDataALL(){
         for (int i = 0; i < ItemIconAll.Length;i++){
-            ItemIconStringName[i] = PlayerPrefs.GetString(ItenSaveLoadName + i);
+            ItemIconStringName[i] = PlayerPrefs.GetString(ItemSaveLoadName + i);
             
             for (int j = 0; j < ItemIconImage.Length;j++){
                 
@@ -455,9 +455,9 @@ public class ItemAllSystem : MonoBehaviour {
         // Looks up the key by comparing saved names. The loop bound is ItemIconImage.Length, not
         // the slot count, so keys beyond the slot count are also checked.
         for (int i = 0; i < ItemIconImage.Length;i++){
-            if(ItemIconAll[deleteNumber].GetComponent<Image>().sprite.name == PlayerPrefs.GetString(ItenSaveLoadName + i)){
+            if(ItemIconAll[deleteNumber].GetComponent<Image>().sprite.name == PlayerPrefs.GetString(ItemSaveLoadName + i)){
                 
-                PlayerPrefs.DeleteKey(ItenSaveLoadName + i);
+                PlayerPrefs.DeleteKey(ItemSaveLoadName + i);
                 break;
             }
         }

@@ -115,15 +115,15 @@ public class ServerIconGet : MonoBehaviour {
 				GetIcon_URL [i] = str_url;
 
 			} else if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.OSXEditor) {
-				WWW www_android_url_text = new WWW ("http://appicons.example/AppIcon/AppIcon" + (plus_count - 1) + "iOSURL.txt");
-				yield return www_android_url_text;
-				if (www_android_url_text.text.IndexOf (",JpOnly") >= 0) {
-					str_url = www_android_url_text.text.Replace (",JpOnly", string.Empty);
+				WWW www_ios_url_text = new WWW ("http://appicons.example/AppIcon/AppIcon" + (plus_count - 1) + "iOSURL.txt");
+				yield return www_ios_url_text;
+				if (www_ios_url_text.text.IndexOf (",JpOnly") >= 0) {
+					str_url = www_ios_url_text.text.Replace (",JpOnly", string.Empty);
 					if (Application.systemLanguage.ToString () != "Japanese") {
 						GetIcon_sprite [i] = JapanOnlyIcon_Sprite;
 					}
 				} else {
-					str_url = www_android_url_text.text;
+					str_url = www_ios_url_text.text;
 				}
 				GetIcon_URL [i] = str_url;
 			}
